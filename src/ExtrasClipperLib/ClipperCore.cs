@@ -3,6 +3,16 @@ using System.Collections.Generic;
 
 namespace ExtrasClipperLib
 {
+    public struct IntPoint
+    {
+        public Int64 X;
+        public Int64 Y;
+    }
+
+    internal class TEdge
+    {
+    }
+
     public class IntersectNode
     {
         internal TEdge Edge1, Edge2;

@@ -2,6 +2,11 @@ using System.Collections.Generic;
 
 namespace ExtrasClipperLib
 {
+    public class PolyNode
+    {
+        internal List<PolyNode> m_Childs = new List<PolyNode>();
+    }
+
     public class PolyTree : PolyNode
     {
         public void Clear()
