@@ -13,11 +13,11 @@ public class GameBar : BasePanel
         }
         if (btnName == "WinButton")
         {
-            UIManager.GetInstance().ShowPanel<FallBar>("FallBar", E_UI_Layer.Mid);
+            UIManager.GetInstance().ShowPanel<PassBar>("PassBar", E_UI_Layer.Mid);
         }
         if (btnName == "FallButton")
         {
-            UIManager.GetInstance().ShowPanel<PassBar>("PassBar", E_UI_Layer.Mid);
+            UIManager.GetInstance().ShowPanel<FallBar>("FallBar", E_UI_Layer.Mid);
         }
     }
 }

@@ -20,4 +20,15 @@ public abstract class SceneTest
             typeof(BaseManager<>).MakeGenericType(manager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Console.SetOut(log);
     }
+
+    /// <summary>
+    /// Gives the example's commands in the loaded scene; returns what is on screen after the last.
+    /// </summary>
+    protected static string[] Play(params string[] commands)
+    {
+        string screen = Program.Screen();
+        foreach (string command in commands)
+            screen = Program.Command(command);
+        return screen.Split(", ");
+    }
 }
