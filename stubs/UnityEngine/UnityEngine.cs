@@ -221,7 +221,7 @@ namespace UnityEngine
     {
         public static float deltaTime { get; internal set; }
 
-        public static int frameCount { get; internal set; }
+        internal static int frameCount;
     }
 
     public static class Debug
