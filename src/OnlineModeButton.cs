@@ -21,9 +21,9 @@ public class OnlineModeButton : MonoBehaviour
     {
         if(start){
             second +=Time.deltaTime;
-            // Past 60 seconds, the seconds restart from zero and the minutes go up by one.
+            // Past 60 seconds, the seconds carry over into the next minute and the minutes go up by one.
             if(second>=60){
-                second = 0;
+                second -= 60;
                 minute++; 
             }
             this.getTimeStr();

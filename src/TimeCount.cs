@@ -39,7 +39,7 @@ public class TimeCount : MonoBehaviour
             if (second >= 60f)
             {
                 //分钟增加计数
-                second = 0;
+                second -= 60f;
                 minute += 1;
                 //判断分钟数是否到了60分钟 更新小时数
                 if (minute >= 60)
